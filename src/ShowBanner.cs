@@ -10,10 +10,11 @@ public class ShowBanner : FsmStateAction
     {
         if (Application.platform == RuntimePlatform.WindowsEditor)
         {
-            // In the editor the action finishes; on a device it never calls Finish.
+            // In the editor the action only finishes; on a device it loads the banner first.
             Finish();
             return;
         }
         Instance<InitializAds>.instance.LoadBannerView();
+        Finish();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using HutongGames.PlayMaker;
 using GoogleMobileAds.Api;
@@ -24,15 +25,16 @@ public class ShowRewardedVideo : FsmStateAction
             Debug.Log("----进入广告播放界面------");
             RewardBasedVideoAd.Instance.Show();
 
-            // Handlers are added on every entry and never removed, so each later close also runs
-            // the older handlers.
-            RewardBasedVideoAd.Instance.OnAdRewarded += (sender, args) =>
+            // Both handlers are removed when the ad closes, so a later close runs only its own.
+            EventHandler<Reward> rewarded = (sender, args) =>
             {
                 over = true;
             };
-
-            RewardBasedVideoAd.Instance.OnAdClosed += (sender, args) =>
+            EventHandler<EventArgs> closed = null;
+            closed = (sender, args) =>
             {
+                RewardBasedVideoAd.Instance.OnAdRewarded -= rewarded;
+                RewardBasedVideoAd.Instance.OnAdClosed -= closed;
                 Debug.Log("----广告播放------");
                 Instance<InitializAds>.instance.LoadRewardBasedVideoAd();
                 // The reward is given only if the reward callback fired before the close; closing
@@ -47,6 +49,8 @@ public class ShowRewardedVideo : FsmStateAction
                 }
                 
             };
+            RewardBasedVideoAd.Instance.OnAdRewarded += rewarded;
+            RewardBasedVideoAd.Instance.OnAdClosed += closed;
         }
         else
         {

@@ -72,7 +72,7 @@ public class Wilderness_50 : Wilderness
         if (!isSpawnB)
         {
             isSpawnB = true;
-            AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantA);
+            AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantB);
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using GoogleMobileAds.Api;
@@ -66,8 +67,27 @@ public abstract class GameTest
         return manager;
     }
 
+    /// <summary>
+    /// Enters the action in a new PlayMakerFSM's FSM, as its state would; the FSM's GameObject owns it.
+    /// </summary>
+    protected static PlayMakerFSM Enter(HutongGames.PlayMaker.FsmStateAction action)
+    {
+        var fsm = Add<PlayMakerFSM>();
+        fsm.Enter(action);
+        return fsm;
+    }
+
     protected static int Spawned(string prefab)
     {
         return GameObject.live.Count(o => o.name == prefab + "(Clone)");
+    }
+
+    /// <summary>
+    /// The monsters spawned so far, by kind in the order each kind first appeared, with counts.
+    /// </summary>
+    protected static string Waves()
+    {
+        var spawned = GameObject.live.Where(o => o.name.EndsWith("(Clone)")).GroupBy(o => o.name.Replace("(Clone)", ""));
+        return string.Join(", ", spawned.Select(g => $"{g.Key} x{g.Count()}"));
     }
 }
