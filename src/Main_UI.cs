@@ -31,12 +31,12 @@ public class Main_UI : MonoBehaviour
 
         // The extra 0.001 lets ratios just under 16:9, such as 1366x768, get the wide camera size
         // of 10.
-        if((float)Screen.width / Screen.height + 0.001f >= (16.0f/9.0f))
+        if((float)Screen.width / Screen.height + 0.001f >= constThreshold)
         {
             Camera.main.orthographicSize = 10;
             return;
         }
-        if((float)Screen.width / Screen.height < (16.0f/9.0f))
+        if((float)Screen.width / Screen.height < constThreshold)
         {
             // Narrower screens get a larger orthographic size, 13, to show more of the world
             // vertically.
