@@ -13,12 +13,12 @@ public class Wilderness_48 : Wilderness
     /// Ghoul count so far; starts at 2 because Do places two ghouls, and each death adds one until
     /// the total reaches 4.
     /// </summary>
-    int number = 2;
+    int ghoulAmount = 2;
     /// <summary>
     /// Fat giant A count; starts at 2 for the two from CreatFat, and deaths add replacements up to
     /// 4.
     /// </summary>
-    int FatGiant = 2;
+    int fatGiantAmount = 2;
     bool isCreatFlower;
     public override void Main()
     {
@@ -55,9 +55,9 @@ public class Wilderness_48 : Wilderness
     public override void RemoveGhoul(Transform transform)
     {
         // Only two replacement ghouls are ever spawned, however many ghouls die.
-        if (number < 4)
+        if (ghoulAmount < 4)
         {
-            number++;
+            ghoulAmount++;
             AttackSenceManager.instance.StartCoroutine(CreatGhoul(transform.position, transform.rotation));
         }
     }
@@ -74,9 +74,9 @@ public class Wilderness_48 : Wilderness
 
     public override void RemoveFatGiantA()
     {
-        if (FatGiant < 4)
+        if (fatGiantAmount < 4)
         {
-            FatGiant++;
+            fatGiantAmount++;
             AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantA);
         }
 

@@ -12,12 +12,12 @@ public class Wilderness_49 : Wilderness
     /// <summary>
     /// Starts at 2 for the two opening giants; deaths add replacements until the total reaches 4.
     /// </summary>
-    private int FatGiant = 2;
+    private int fatGiantAmount = 2;
     /// <summary>
     /// Starts at 2 for the two flowers from CreatFlower; deaths add replacements until the total
     /// reaches 5.
     /// </summary>
-    private int CannibalFlower = 2;
+    private int cannibalFlowerAmount = 2;
     public override void Main()
     {
         base.Main();
@@ -54,18 +54,18 @@ public class Wilderness_49 : Wilderness
 
     public override void RemoveFatGiantB()
     {
-        if (FatGiant < 4)
+        if (fatGiantAmount < 4)
         {
-            FatGiant++;
+            fatGiantAmount++;
             AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantB);
         }
     }
 
     public override void RemoveLittleCannibalFlower()
     {
-        if (CannibalFlower < 5)
+        if (cannibalFlowerAmount < 5)
         {
-            CannibalFlower++;
+            cannibalFlowerAmount++;
             GameObject.Instantiate(AttackSenceManager.instance.wildCannibals);
         }
     }

@@ -17,7 +17,7 @@ public class Wilderness_51 : Wilderness
     /// <summary>
     /// Starts at 2 for the two placed ghouls; deaths add replacements until the total reaches 4.
     /// </summary>
-    int number = 2;
+    int ghoulAmount = 2;
     public override void Main()
     {
         base.Main();
@@ -67,9 +67,9 @@ public class Wilderness_51 : Wilderness
 
     public override void RemoveGhoul(Transform transform)
     {
-        if (number < 4)
+        if (ghoulAmount < 4)
         {
-            number++;
+            ghoulAmount++;
             AttackSenceManager.instance.StartCoroutine(CreatGhoul(transform.position, transform.rotation));
         }
     }
