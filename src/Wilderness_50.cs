@@ -36,17 +36,17 @@ public class Wilderness_50 : Wilderness
     /// <summary>
     /// Started exactly once, from CreatDragon, when the death count reaches 2.
     /// </summary>
-    static IEnumerator Do2()        //凶龙出现
+    static IEnumerator DragonWave()        //凶龙出现
     {
         yield return AttackSenceManager.instance.CreatSlimes(AttackSenceManager.instance.GetCurrentScene().slime, 8, 1, 3);
         yield return AttackSenceManager.instance.CreatSlimes(AttackSenceManager.instance.GetCurrentScene().bigSlime, 5, 1, 3);
         AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantA);
         yield return new WaitForSeconds(UnityEngine.Random.Range(1, 3));
         AttackSenceManager.instance.CreatFat(AttackSenceManager.instance.fatGiantB);
-        AttackSenceManager.instance.StartCoroutine(Do3());
+        AttackSenceManager.instance.StartCoroutine(CreatFlower());
     }
 
-    static IEnumerator Do3()
+    static IEnumerator CreatFlower()
     {
         GameObject.Instantiate(AttackSenceManager.instance.wildCannibals);
         yield return new WaitForSeconds(UnityEngine.Random.Range(4, 7));
@@ -88,7 +88,7 @@ public class Wilderness_50 : Wilderness
         if(death == 2)
         {
             GameObject.Instantiate(AttackSenceManager.instance.fieryDragon);
-            AttackSenceManager.instance.StartCoroutine(Do2());
+            AttackSenceManager.instance.StartCoroutine(DragonWave());
         }
     }
 }
