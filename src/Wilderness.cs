@@ -26,5 +26,5 @@ public class Wilderness
     public virtual void RemoveMasterGoblin(Transform transform) { }
     public virtual void RemoveGold() { }
     public virtual void OpenBox(Transform transform) { }
-    public virtual void ClosemMrchant() { }
+    public virtual void CloseMrchant() { }
 }
